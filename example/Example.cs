@@ -7,7 +7,8 @@
 //   hit NAME        the flying cat touches NAME (OnCollisionEnter)
 //   wait SECONDS    run the game clock, 60 frames a second
 //   show            print each live object and the GUI drawn in the last frame
-// NAME must have an enabled collider to be touched. At the end of input, or when the game quits,
+// The scene runs two frames before the first command: what its start builds starts too. NAME must
+// have an enabled collider to be touched. At the end of input, or when the game quits,
 // PlayerPrefs are saved.
 using System;
 using System.Globalization;
@@ -30,6 +31,7 @@ public static class Example
 		Engine.quit = false;
 		PlayerPrefs.Load ();
 		Engine.Load (scene);
+		Engine.Frame ();
 		Engine.Frame ();
 	}
 
@@ -94,6 +96,14 @@ public static class Example
 		return Add<T> (name);
 	}
 
+	// A renderer with a blank placeholder sprite named after its object.
+	static SpriteRenderer Sprite (string name)
+	{
+		SpriteRenderer renderer = Add<SpriteRenderer> (name);
+		renderer.sprite = UnityEngine.Sprite.Create (Resources.Load<Texture2D> (name), new Rect (0, 0, 256, 256), Vector2.zero, 100);
+		return renderer;
+	}
+
 	static void Texts (params string[] names)
 	{
 		foreach (string n in names) Add<TextMesh> (n);
@@ -127,7 +137,7 @@ public static class Example
 		Add<MessageMove> ("Background").enabled = false;
 		foreach (string n in new[] { "Btn1", "Btn2", "Btn3", "Fight" }) Button<BtnScript> (n, false);
 		foreach (string n in new[] { "Store", "Exit", "StorePet", "StoreAppliance", "ExitDefine" }) Button<BtnScript> (n);
-		Add<SpriteRenderer> ("Fight").enabled = false;
+		Sprite ("Fight").enabled = false;
 		Button<BtnBelly> ("Btn1Food");
 		Button<BtnBelly> ("Btn1Fish");
 		Button<BtnPlay> ("Btn2Touch");
@@ -146,7 +156,7 @@ public static class Example
 			Add<TextMesh> (n).text = "黃金魚不足";
 			GameObject.Find (n).GetComponent<TextMesh> ().color = new Color (0, 0, 0, 0);
 		}
-		Add<SpriteRenderer> ("BCatIcon");
-		foreach (string n in Data.BarStr) Add<SpriteRenderer> (n).enabled = false;
+		Sprite ("BCatIcon");
+		foreach (string n in Data.BarStr) Sprite (n).enabled = false;
 	}
 }

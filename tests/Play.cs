@@ -26,6 +26,7 @@ public class Play
 	{
 		NewData ();
 		File.Delete ("PlayerPrefs.txt");
+		PlayerPrefs.Load ();
 		UnityEngine.Random.seed = 1;
 		Billing.Paid = false;
 		ExampleWindow.isVisible = false;
@@ -39,4 +40,12 @@ public class Play
 	protected static GameObject Find (string name) => GameObject.Find (name);
 
 	protected static string Text (string name) => Find (name).GetComponent<TextMesh> ().text;
+
+	// A healthy cat of that variety in the slot, for LoadScript to build at the start of the room.
+	protected static void Cat (int slot, string variety, int grow = 0)
+	{
+		Data.DataCatVariety[slot] = variety;
+		Data.DataCatBelly[slot] = Data.DataCatHappy[slot] = Data.DataCatStink[slot] = 100;
+		Data.DataCatGrow[slot] = grow;
+	}
 }
