@@ -163,10 +163,13 @@ public class FlyingTests : Play
 	[Fact]
 	public void TheBannerAdShowsOnStageSelectUntilTheRunStarts ()
 	{
+		System.IO.StringWriter output = new System.IO.StringWriter ();
+		System.Console.SetOut (output);
 		Example.Start ("Bird");
-		Assert.True (Find ("Admob").GetComponent<AdmobScript> ().enabled);
+		Assert.Equal ("AdMob: banner shown", output.ToString ().Trim ());
 		Do ("tap 100 280", "click StartLayout");
 		Assert.Null (Find ("Admob"));
+		Assert.EndsWith ("AdMob: banner hidden", output.ToString ().Trim ());
 	}
 
 	[Fact]
