@@ -16,6 +16,7 @@ namespace UnityEngine
 		public static bool quit;
 		public static Action<string> build;
 		internal static List<Call> calls = new List<Call> ();
+		static string lastError;
 		static Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo> ();
 
 		internal class Call { public MonoBehaviour script; public string method; public int due, rate; }
@@ -23,6 +24,7 @@ namespace UnityEngine
 		internal static int Frames (float seconds) => (int)Math.Round (seconds * 60);
 
 		// An exception in a message is printed with the script and message, and the frame goes on.
+		// The same exception again at once is not printed again, as the console collapses it.
 		public static void Send (MonoBehaviour script, string message)
 		{
 			Type type = script.GetType ();
@@ -34,7 +36,9 @@ namespace UnityEngine
 			try {
 				method?.Invoke (script, null);
 			} catch (TargetInvocationException e) {
-				Console.WriteLine (type.Name + "." + message + ": " + e.InnerException.GetType ().Name + ": " + e.InnerException.Message);
+				string error = type.Name + "." + message + ": " + e.InnerException.GetType ().Name + ": " + e.InnerException.Message;
+				if (error != lastError) Console.WriteLine (error);
+				lastError = error;
 			}
 		}
 
