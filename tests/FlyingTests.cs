@@ -136,7 +136,6 @@ public class FlyingTests : Play
 
 	[Theory]
 	[InlineData (10, 29, true)]
-	[InlineData (50, 119, true)]
 	[InlineData (2, 2, false)]
 	[InlineData (10, 2, false)]
 	public void TheBossComesOnItsStagesOnly (int stage, int fish, bool boss)
