@@ -153,8 +153,9 @@ public static class Example
 			"ApplianceAutomaticFoodText", "ApplianceAutomaticPlayText", "ApplianceAutomaticSandText", "FightText", "BellyText", "HappyText",
 			"CatValueText", "GameMoneyText", "MessageText", Data.NoMoneyStr[1], Data.NoMoneyStr[2]);
 		foreach (string n in new[] { "Btn1NoMoney", "Btn2NoMoney" }) {
-			Add<TextMesh> (n).text = "黃金魚不足";
-			GameObject.Find (n).GetComponent<TextMesh> ().color = new Color (0, 0, 0, 0);
+			TextMesh text = Add<TextMesh> (n);
+			text.text = "黃金魚不足";
+			text.color = new Color (0, 0, 0, 0);
 		}
 		Sprite ("BCatIcon");
 		foreach (string n in Data.BarStr) Sprite (n).enabled = false;
