@@ -162,13 +162,18 @@ public class FlyingTests : Play
 	[Fact]
 	public void TheBannerAdShowsOnStageSelectUntilTheRunStarts ()
 	{
+		System.IO.TextWriter console = System.Console.Out;
 		System.IO.StringWriter output = new System.IO.StringWriter ();
 		System.Console.SetOut (output);
-		Example.Start ("Bird");
-		Assert.Equal ("AdMob: banner shown", output.ToString ().Trim ());
-		Do ("tap 100 280", "click StartLayout");
-		Assert.Null (Find ("Admob"));
-		Assert.EndsWith ("AdMob: banner hidden", output.ToString ().Trim ());
+		try {
+			Example.Start ("Bird");
+			Assert.Equal ("AdMob: banner shown", output.ToString ().Trim ());
+			Do ("tap 100 280", "click StartLayout");
+			Assert.Null (Find ("Admob"));
+			Assert.EndsWith ("AdMob: banner hidden", output.ToString ().Trim ());
+		} finally {
+			System.Console.SetOut (console);
+		}
 	}
 
 	[Fact]
