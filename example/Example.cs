@@ -1,6 +1,6 @@
-// The start: does the engine's part. It builds the scene named on the command line ("Main", the
-// room, by default; "Bird", the flying game), builds the other one when the game loads it, and
-// reads the player's commands, one a line, each followed by a frame:
+// The start: does the engine's part. It builds the room ("Main"), where the game starts, builds
+// the flying game ("Bird") when Fight loads it, and reads the player's commands, one a line, each
+// followed by a frame:
 //   click NAME      press and release on NAME (OnMouseDown, OnMouseUp)
 //   drag NAME X Y   drag on NAME with the pointer at X Y (OnMouseDrag)
 //   tap X Y         a touch on the GUI at X Y (480×800, from the top left)
@@ -9,7 +9,7 @@
 //   show            print each live object and the GUI drawn in the last frame
 // The scene runs two frames before the first command: what its start builds starts too. NAME must
 // have an enabled collider to be touched. At the end of input, or when the game quits,
-// PlayerPrefs are saved.
+// PlayerPrefs are written to their file.
 using System;
 using System.Globalization;
 using UnityEngine;
@@ -19,7 +19,7 @@ public static class Example
 	public static void Main (string[] args)
 	{
 		CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
-		Start (args.Length > 0 ? args[0] : "Main");
+		Start ("Main");
 		string line;
 		while (!Engine.quit && (line = Console.ReadLine ()) != null) Run (line);
 		PlayerPrefs.Save ();

@@ -1,5 +1,5 @@
 /*
- * Shows the banner ad while enabled and hides it when disabled or destroyed.
+ * Shows the banner ad while enabled and StoreAdmob is 0, and hides it when disabled or destroyed.
  */
 using UnityEngine;
 
@@ -9,7 +9,7 @@ public class AdmobScript : Data
 {
 	void OnEnable ()
 	{
-		GetComponent<AdMobPlugin>().Show();
+		if(StoreAdmob==0) GetComponent<AdMobPlugin>().Show();
 	}
 
 	void OnDisable ()

@@ -88,7 +88,9 @@ using UnityEngine;
 				PlayerPrefs.SetInt ("DataCatPhysical" +t, DataCatPhysical[t]);
 				PlayerPrefs.SetInt ("DataCatDead" +t, DataCatDead[t]);
 				PlayerPrefs.SetInt ("DataCatflee" +t, DataCatflee[t]);
-				PlayerPrefs.SetString ("DataStinkNumber" +t, DataStinkNumber[t]);
+			}
+			for (int num = 1; num <DataStinkNumber.Length; num++) {
+				PlayerPrefs.SetString ("DataStinkNumber" +num, DataStinkNumber[num]);
 			}
 			for (int num=1;num<DataEvent.Length;num++){
         		PlayerPrefs.SetInt ("DataEvent"+num,DataEvent[num]);

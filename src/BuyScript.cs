@@ -51,6 +51,7 @@ public class BuyScript : Data {
 						DataCatStink[registerStr]=100;
 						DataCatGrow[registerStr]=0;
 						DataCatChild[registerStr]=0;
+						DataCatPhysical[registerStr]=0;
 						
 						GameObject myGO = new GameObject(DataCatVariety[registerStr]+registerStr);
 						myGO.transform.parent= GameObject.Find("Background").transform;
@@ -238,6 +239,7 @@ public class BuyScript : Data {
 						DataCatStink[registerStr]=100;
 						DataCatGrow[registerStr]=0;
 						DataCatChild[registerStr]=0;
+						DataCatPhysical[registerStr]=0;
 						
 						GameObject myGO = new GameObject(DataCatVariety[registerStr]+registerStr);
 						myGO.transform.parent= GameObject.Find("Background").transform;
@@ -323,6 +325,7 @@ public class BuyScript : Data {
 						DataCatStink[registerStr]=100;
 						DataCatGrow[registerStr]=0;
 						DataCatChild[registerStr]=0;
+						DataCatPhysical[registerStr]=0;
 						
 						GameObject myGO = new GameObject(DataCatVariety[registerStr]+registerStr);
 						myGO.transform.parent= GameObject.Find("Background").transform;

@@ -26,7 +26,6 @@ public class LoadScript : Data
 			DataCatPhysical[t]=PlayerPrefs.GetInt("DataCatPhysical"+t,DataCatPhysical[t]);
 			DataCatDead[t]=PlayerPrefs.GetInt("DataCatDead"+t,DataCatDead[t]);
 			DataCatflee[t]=PlayerPrefs.GetInt("DataCatflee"+t,DataCatflee[t]);
-			DataStinkNumber[t]=PlayerPrefs.GetString("DataStinkNumber"+t,DataStinkNumber[t]);
 			if(DataCatVariety[t]!=string.Empty) Cat(t);
 		}
 		for(int num=1;num<DataEvent.Length;num++){
@@ -36,6 +35,7 @@ public class LoadScript : Data
 		Appliance<AutoPlayScript>(3);
 		Appliance<AutoSandScript>(6);
 		for(int i=1;i<DataStinkNumber.Length;i++){
+			DataStinkNumber[i]=PlayerPrefs.GetString("DataStinkNumber"+i,DataStinkNumber[i]);
 			if(DataStinkNumber[i]!=string.Empty) Stink(i);
 		}
 	}

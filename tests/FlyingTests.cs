@@ -162,29 +162,20 @@ public class FlyingTests : Play
 	[Fact]
 	public void TheBannerAdShowsOnStageSelectUntilTheRunStarts ()
 	{
-		System.IO.TextWriter console = System.Console.Out;
-		System.IO.StringWriter output = new System.IO.StringWriter ();
-		System.Console.SetOut (output);
-		try {
-			Example.Start ("Bird");
-			Assert.Equal ("AdMob: banner shown", output.ToString ().Trim ());
-			Do ("tap 100 280", "click StartLayout");
-			Assert.Null (Find ("Admob"));
-			Assert.EndsWith ("AdMob: banner hidden", output.ToString ().Trim ());
-		} finally {
-			System.Console.SetOut (console);
-		}
+		Assert.Equal ("AdMob: banner shown", Printed (() => Example.Start ("Bird")));
+		Assert.Equal ("AdMob: banner hidden", Printed (() => Do ("tap 100 280", "click StartLayout")));
+		Assert.Null (Find ("Admob"));
 	}
 
 	[Fact]
 	public void NoAdsOnceTheyAreRemoved ()
 	{
 		Data.StoreAdmob = 1;
-		Fly (1);
-		Do ("wait 16", "hit rock1");
+		Assert.DoesNotContain ("banner shown", Printed (() => {
+			Fly (1);
+			Do ("wait 16", "hit rock1");
+		}));
 		Assert.False (Find ("FrontCamera").GetComponent<AdmobScript> ().enabled);
-		Example.Start ("Bird");
-		Assert.False (Find ("Admob").GetComponent<AdmobScript> ().enabled);
 	}
 
 	[Fact]

@@ -37,6 +37,20 @@ public class Play
 		foreach (string c in commands) Example.Run (c);
 	}
 
+	// What the game prints while it runs.
+	protected static string Printed (Action run)
+	{
+		TextWriter console = Console.Out;
+		StringWriter output = new StringWriter ();
+		Console.SetOut (output);
+		try {
+			run ();
+		} finally {
+			Console.SetOut (console);
+		}
+		return output.ToString ().Trim ();
+	}
+
 	protected static GameObject Find (string name) => GameObject.Find (name);
 
 	protected static string Text (string name) => Find (name).GetComponent<TextMesh> ().text;

@@ -38,8 +38,10 @@ public class RoomTests : Play
 	public void EachKindOfKittenIsBought ()
 	{
 		Data.DataGameMoney = 900;
+		Data.DataCatPhysical[1] = Data.DataCatPhysical[2] = Data.DataCatPhysical[3] = 300;
 		Example.Start ("Main");
 		Do ("click PetStoreCat1", "click PetStoreCat4", "click PetStoreCat7");
+		Assert.Equal (new[] { 0, 0, 0 }, Data.DataCatPhysical[1..4]);
 		Assert.Equal ("Cat1", Find ("Cat11").GetComponent<CatScript> ().CatIcon);
 		Assert.Equal ("Cat4", Find ("Cat42").GetComponent<CatScript> ().CatIcon);
 		Assert.Equal ("Cat7", Find ("Cat73").GetComponent<CatScript> ().CatIcon);
@@ -55,7 +57,7 @@ public class RoomTests : Play
 		Example.Start ("Main");
 		Do ("click PetStoreCat4");
 		Assert.Equal ("黃金魚不足", Text ("PetStoreNoMoney"));
-		for (int i = 1; i < 11; i++) Data.DataCatVariety[i] = "Cat1";
+		for (int i = 1; i < Data.DataCatValueMax; i++) Data.DataCatVariety[i] = "Cat1";
 		Do ("click PetStoreCat1");
 		Assert.Equal ("數量已達上限", Text ("PetStoreNoMoney"));
 		Assert.Equal (150, Data.DataGameMoney);
@@ -209,7 +211,7 @@ public class RoomTests : Play
 	{
 		Cat (1, "Cat6", 1800);
 		Data.DataCatChild[1] = 600;
-		for (int i = 2; i < 11; i++) Cat (i, "Cat1");
+		for (int i = 2; i < Data.DataCatValueMax; i++) Cat (i, "Cat1");
 		Example.Start ("Main");
 		Do ("wait 1.1");
 		Assert.Equal (0, Data.DataAllMessage[2]);
@@ -221,8 +223,7 @@ public class RoomTests : Play
 	}
 
 	// A birth is rare (Cat10) at one in five with two adults each of Cat3, Cat6 and Cat9, and rare
-	// (Cat13) at one in ten with three each of Cat3, Cat6, Cat9 and Cat12. Ten slots cannot hold
-	// twelve adults and a baby, so that case widens the slots to thirteen.
+	// (Cat13) at one in ten with three each of Cat3, Cat6, Cat9 and Cat12.
 	[Theory]
 	[InlineData (2, "Cat10")]
 	[InlineData (3, "Cat13")]
@@ -231,15 +232,6 @@ public class RoomTests : Play
 		bool born = false;
 		for (int seed = 1; seed < 60 && !born; seed++) {
 			NewData ();
-			if (each == 3) {
-				foreach (var f in typeof (Data).GetFields (System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public).Where (f => f.GetValue (null) is System.Array a && a.Length == 11)) {
-					System.Array wide = System.Array.CreateInstance (f.FieldType.GetElementType (), 14);
-					System.Array.Copy ((System.Array)f.GetValue (null), wide, 11);
-					f.SetValue (null, wide);
-				}
-				Data.DataCatVariety[11] = Data.DataCatVariety[12] = Data.DataCatVariety[13] = "";
-				Data.DataCatValueMax = 14;
-			}
 			string[] adults = { "Cat3", "Cat6", "Cat9", "Cat12" };
 			for (int i = 0; i < each * (each + 1); i++) {
 				Cat (i + 1, adults[i / each], 1800);
@@ -340,6 +332,21 @@ public class RoomTests : Play
 	}
 
 	[Fact]
+	public void EveryStinkIsSavedAndComesBack ()
+	{
+		for (int i = 1; i < Data.DataStinkNumber.Length; i++) Data.DataStinkNumber[i] = "Stink" + i;
+		Data.DataStinkValue = 20;
+		Cat (1, "Cat1");
+		Example.Start ("Main");
+		Do ("click Cat11", "click Fight");
+		PlayerPrefs.Save ();
+		NewData ();
+		Example.Start ("Main");
+		Do (Enumerable.Range (1, 20).Select (i => "click Stink" + i).ToArray ());
+		Assert.Equal (0, Data.DataStinkValue);
+	}
+
+	[Fact]
 	public void FightIsRefusedBelowFullStamina ()
 	{
 		Cat (1, "Cat3", 1800);
@@ -351,11 +358,14 @@ public class RoomTests : Play
 	}
 
 	[Fact]
-	public void ExitEndsTheRunAndSavesProgress ()
+	public void ExitEndsTheRunAndKeepsTheSavedProgress ()
 	{
+		PlayerPrefs.SetInt ("DataGameMoney", 5000);
+		PlayerPrefs.Save ();
 		System.Console.SetIn (new System.IO.StringReader ("click Exit\nclick ExitDefine\nclick PetStoreCat1\n"));
-		Example.Main (new string[0]);
+		Example.Main (new[] { "Bird" });
 		Assert.True (Engine.quit);
+		Assert.Equal (5000, Data.DataGameMoney);
 		Assert.Equal ("", Data.DataCatVariety[1]);
 		Assert.True (System.IO.File.Exists ("PlayerPrefs.txt"));
 	}
