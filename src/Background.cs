@@ -121,6 +121,7 @@ public class Background : Data {
 
 			if(BuffTimeValue>0){
 				BuffTimeValue = 0;
+				BuffTimeSwitch = false;
 				Speed=0.05f;
 			}
 			if(Speed>0){

@@ -3,7 +3,7 @@ using UnityEngine;
 public class BtnMove : Data
 {
 	GameObject[] BtnSpriteGO=new GameObject[10];
-	string[] BtnSpriteStr={"Btn1Sprite(Clone)","Btn2Sprite(Clone)","Btn3Sprite(Clone)","StoreSprite(Clone)","ExitSprite(Clone)","PetStoreSprite(Clone)","ApplianceStoreSprite(Clone)","","FightSprite(Clone)","Background"};
+	string[] BtnSpriteStr={"Btn1Sprite(Clone)","Btn2Sprite(Clone)","Btn3Sprite(Clone)","StoreSprite(Clone)","ExitSprite(Clone)","PetStoreSprite(Clone)","ApplianceStoreSprite(Clone)","MessageSprite(Clone)","FightSprite(Clone)","Background"};
 	void Start ()
 	{
 		BtnSpriteGO[9] = GameObject.Find (BtnSpriteStr[9]);

@@ -435,6 +435,9 @@ public class BuyScript : Data {
 	//購買商品クリアタイム---------------
 	//購買商品表示クリア---------------
 	void ClearMoney(){
+		// A purchase in the other store within the second moves ClearText: that store's message goes too.
+		GameObject other=GameObject.Find(NoMoneyStr[ClearText==1?2:1]);
+		if(other!=null) other.GetComponent<TextMesh>().color=new Color(0f, 0f, 0f, 0f);
 		GameObject.Find(NoMoneyStr[ClearText]).GetComponent<TextMesh>().color=new Color(0f, 0f, 0f, 0f);
 	}
 	//購買商品表示クリア---------------

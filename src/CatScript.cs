@@ -59,7 +59,7 @@ public class CatScript : Data {
 
     void CatMoveTime(){
         if (OtherMove == false) {
-            int num = Random.Range(1, 5);
+            int num = Random.Range(1, 6);
             if ((num == 1 && CatC[8].transform.localPosition.y >= 10) || (num == 2 && CatC[8].transform.localPosition.y <= -35) || (num == 3 && CatC[8].transform.localPosition.x <= -4.5) || (num == 4 && CatC[8].transform.localPosition.x >= 1.5))
             {
                 num = 0;

@@ -19,9 +19,12 @@ public class MainShow : Data
 		"CatValueText","BellyBarColor","HappyBarColor","GrowBarColor",
 		"BellyText","HappyText","GameMoneyText","PhysicalBarColor"
 	};
+	// The icon's name as last drawn: the sprite is made again only when it changes.
+	string IconStr=string.Empty;
 	// Use this for initialization
 	void OnEnable ()
 	{
+		IconStr=string.Empty;
 		for(int i=0;i<10;i++){
 			MainGameObject[i]=GameObject.Find(MainStr[i]);
 		}
@@ -29,8 +32,11 @@ public class MainShow : Data
 	// Update is called once per frame
 	void Update ()
 	{
-		MainGameObject[0].GetComponent<SpriteRenderer>().sprite=Sprite.Create(Resources.Load<Texture2D>(DataCatVariety[DataShowValue]+"Icon")
-		                                                                      ,new Rect(0,0,256,256),Vector2.zero,100);//貓圖片
+		if(IconStr!=DataCatVariety[DataShowValue]+"Icon"){
+			IconStr=DataCatVariety[DataShowValue]+"Icon";
+			MainGameObject[0].GetComponent<SpriteRenderer>().sprite=Sprite.Create(Resources.Load<Texture2D>(DataCatVariety[DataShowValue]+"Icon")
+			                                                                      ,new Rect(0,0,256,256),Vector2.zero,100);//貓圖片
+		}
 
 		for(int i=0;i<2;i++){
 			float y=0;

@@ -113,13 +113,18 @@ public class RoomTests : Play
 		Data.DataCatBelly[1] = 45;
 		Do ("click Cat11");
 		Assert.Equal ("45%", Text ("BellyText"));
-		Assert.Equal ("Cat1Icon", Find ("BCatIcon").GetComponent<SpriteRenderer> ().sprite.name);
+		Sprite icon = Find ("BCatIcon").GetComponent<SpriteRenderer> ().sprite;
+		Assert.Equal ("Cat1Icon", icon.name);
+		Do ("wait 0.5");
+		Assert.Same (icon, Find ("BCatIcon").GetComponent<SpriteRenderer> ().sprite);
 		Assert.Equal (new Color (1, 1, 0, 1), Find ("BellyBarColor").GetComponent<SpriteRenderer> ().color);
 		Assert.True (Find ("Btn1").GetComponent<Collider> ().enabled);
 		Do ("click StatusClose");
 		Assert.Equal ("", Text ("BellyText"));
 		Assert.False (Find ("Btn1").GetComponent<Collider> ().enabled);
 		Assert.False (Find ("Background").GetComponent<MainShow> ().enabled);
+		Do ("click Cat11");
+		Assert.Equal ("Cat1Icon", Find ("BCatIcon").GetComponent<SpriteRenderer> ().sprite.name);
 	}
 
 	[Fact]
@@ -289,6 +294,11 @@ public class RoomTests : Play
 		Do ("click MessageIcon", "wait 1");
 		Assert.Null (Find ("MessageSprite(Clone)"));
 		Assert.Equal (new[] { 0, 0, 0 }, Data.DataAllMessage);
+		Data.DataCatChild[1] = 600;
+		Do ("wait 1.5");
+		Assert.Equal (0, Find ("MessageSprite(Clone)").transform.localPosition.x);
+		Assert.DoesNotContain ("Exception", Printed (() => Do ("click MessageClose", "wait 1")));
+		Assert.Null (Find ("MessageSprite(Clone)"));
 	}
 
 	[Fact]
