@@ -34,7 +34,7 @@ public class MainShow : Data
 	{
 		if(IconStr!=DataCatVariety[DataShowValue]+"Icon"){
 			IconStr=DataCatVariety[DataShowValue]+"Icon";
-			MainGameObject[0].GetComponent<SpriteRenderer>().sprite=Sprite.Create(Resources.Load<Texture2D>(DataCatVariety[DataShowValue]+"Icon")
+			MainGameObject[0].GetComponent<SpriteRenderer>().sprite=Sprite.Create(Resources.Load<Texture2D>(IconStr)
 			                                                                      ,new Rect(0,0,256,256),Vector2.zero,100);//貓圖片
 		}
 
