@@ -46,7 +46,7 @@ public class BombScript : Data {
 			GameObject.Find ("FrontCamera").GetComponent<GameOverMove> ().enabled = true;
 			GameObject.Find ("GameOverText").GetComponent<TextMesh> ().text = "挑戰失敗!!\n獲得黃金魚:" + Distance;
 			
-			GameObject.Find ("Music").GetComponent<AudioSource> ().audio.clip = (AudioClip)Resources.Load ("Sound/GameOverSound");
+			GameObject.Find ("Music").GetComponent<AudioSource> ().clip = (AudioClip)Resources.Load ("Sound/GameOverSound");
 			GameObject.Find ("Music").GetComponent<AudioSource> ().enabled = false;
 			GameObject.Find ("Music").GetComponent<AudioSource> ().enabled = true;
 		} else {

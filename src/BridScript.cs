@@ -38,7 +38,7 @@ public class BridScript : Data {
 			Instantiate (Resources.Load ("ComponentPackage/GameOverLayout"), new Vector3 (0, 10, -7), new Quaternion (0, 0, 0, 0));
 			GameObject.Find ("FrontCamera").GetComponent<GameOverMove> ().enabled = true;
 			GameObject.Find ("GameOverText").GetComponent<TextMesh> ().text = "恭喜過關!!\n獲得黃金魚:" + Distance;
-			GameObject.Find ("Music").GetComponent<AudioSource> ().audio.clip = (AudioClip)Resources.Load ("Sound/GameWinnerSound");
+			GameObject.Find ("Music").GetComponent<AudioSource> ().clip = (AudioClip)Resources.Load ("Sound/GameWinnerSound");
 			GameObject.Find ("Music").GetComponent<AudioSource> ().enabled = false;
 			GameObject.Find ("Music").GetComponent<AudioSource> ().enabled = true;
 		}

@@ -34,7 +34,7 @@ public class BuyScript : Data {
 					for (int i=1; i<DataCatValueMax; i++) {
 						if(DataCatVariety[i]==string.Empty && varChk==false)
 						{
-							registerStr=(int)i;
+							registerStr=i;
 							varChk=true;
 							registerChk=true;
 						}
@@ -222,7 +222,7 @@ public class BuyScript : Data {
 					for (int i=1; i<DataCatValueMax; i++) {
 						if(DataCatVariety[i]==string.Empty && varChk==false)
 						{
-							registerStr=(int)i;
+							registerStr=i;
 							varChk=true;
 							registerChk=true;
 						}
@@ -308,7 +308,7 @@ public class BuyScript : Data {
 					for (int i=1; i<DataCatValueMax; i++) {
 						if(DataCatVariety[i]==string.Empty && varChk==false)
 						{
-							registerStr=(int)i;
+							registerStr=i;
 							varChk=true;
 							registerChk=true;
 						}

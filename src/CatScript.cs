@@ -29,9 +29,9 @@ public class CatScript : Data {
         CatC[12] = GameObject.Find(CatStr[8]);//战斗按钮
         CatC[13] = GameObject.Find(CatStr[9]);//体力条背景
         InvokeRepeating("CatMoveTime", Random.Range(1.0f,3.0f),Random.Range(2.0f, 5.0f));//猫运动（反复）
-        InvokeRepeating("BellyTime", (float)DataBellyInvokeTime, 120.0f);//饱食度下降（每单位时间120s下降1点）（反复）
-        InvokeRepeating("HappyTime", (float)DataHappyInvokeTime, 100.0f);//幸福度下降（每单位时间100s下降1点）（反复）
-        InvokeRepeating("StinkTime", (float)DataInvokeStinkTime, 60.0f);//猫屎、尿增加（每单位时间60s下降1点）（反复）
+        InvokeRepeating("BellyTime", DataBellyInvokeTime, 120.0f);//饱食度下降（每单位时间120s下降1点）（反复）
+        InvokeRepeating("HappyTime", DataHappyInvokeTime, 100.0f);//幸福度下降（每单位时间100s下降1点）（反复）
+        InvokeRepeating("StinkTime", DataInvokeStinkTime, 60.0f);//猫屎、尿增加（每单位时间60s下降1点）（反复）
         InvokeRepeating("GrowTime", 1.0f, 1.0f);//成长（发现达到成长，进入判断）每单位时间下降1（反复）
         InvokeRepeating("ChildTime", 1.0f, 1.0f);//繁殖（发现达到繁殖，进入判断）每单位时间下降1（反复）
         InvokeRepeating("CatPhysicalTime", 1.0f, 1.0f);//体力起始时间增长（反复）

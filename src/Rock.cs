@@ -36,7 +36,7 @@ public class Rock : Data
 			GameObject.Find ("FrontCamera").GetComponent<GameOverMove> ().enabled = true;//開啟動畫
 			GameObject.Find ("GameOverText").GetComponent<TextMesh> ().text = "挑戰失敗!!\n獲得黃金魚:"+Distance;//遊戲結束字串
 
-			GameObject.Find ("Music").GetComponent<AudioSource> ().audio.clip = Resources.Load<AudioClip> ("Sound/GameOverSound");//變換音樂
+			GameObject.Find ("Music").GetComponent<AudioSource> ().clip = Resources.Load<AudioClip> ("Sound/GameOverSound");//變換音樂
 			// Turning the source off and back on is used to start the newly assigned clip.
 			GameObject.Find ("Music").GetComponent<AudioSource> ().enabled = false;
 			GameObject.Find ("Music").GetComponent<AudioSource> ().enabled = true;//啟動音樂

@@ -84,7 +84,6 @@ namespace UnityEngine
 	{
 		public GameObject gameObject;
 		public Transform transform => gameObject.transform;
-		public AudioSource audio => GetComponent<AudioSource> ();
 		public T GetComponent<T> () => gameObject.GetComponent<T> ();
 	}
 
