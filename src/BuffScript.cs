@@ -2,10 +2,8 @@ using UnityEngine;
 
 public class BuffScript : Data {
 	GameObject BuffGO;
-	GameObject BirdGO;	
 		void Start () {
 		BuffGO = gameObject;
-		BirdGO = GameObject.Find ("bird" + BirdValue);
 		if (BuffValue <= 1) {
 			BuffGO.AddComponent<SpriteRenderer> ().sprite = Sprite.Create (Resources.Load<Texture2D> ("Buff"), new Rect (0, 0, 256, 256), new Vector2 (0, 0), 100);
 			BuffGO.transform.localPosition = new Vector3 (1.25f, 1, -1);

@@ -28,9 +28,6 @@ public class BuyScript : Data {
 					string catStr=string.Empty;
 					Vector3 vSize=new Vector3(0f,0f,0f);
 					
-					registerStr=0;
-					varChk=false;
-					registerChk=false;
 					for (int i=1; i<DataCatValueMax; i++) {
 						if(DataCatVariety[i]==string.Empty && varChk==false)
 						{
@@ -216,9 +213,6 @@ public class BuyScript : Data {
 					string catStr=string.Empty;
 					Vector3 vSize=new Vector3(0f,0f,0f);
 					
-					registerStr=0;
-					varChk=false;
-					registerChk=false;
 					for (int i=1; i<DataCatValueMax; i++) {
 						if(DataCatVariety[i]==string.Empty && varChk==false)
 						{
@@ -302,9 +296,6 @@ public class BuyScript : Data {
 					string catStr=string.Empty;
 					Vector3 vSize=new Vector3(0f,0f,0f);
 					
-					registerStr=0;
-					varChk=false;
-					registerChk=false;
 					for (int i=1; i<DataCatValueMax; i++) {
 						if(DataCatVariety[i]==string.Empty && varChk==false)
 						{
