@@ -3,8 +3,8 @@ using System.IO;
 
 public class Background : Data {
 
-	private int ForTime = 0;
-	private float ForF = 0;
+	private int RaftTime = 0;
+	private float RaftSpeed = 0;
 	private int BuffNumber = 0;
 	private int BuffTimeNumber = 0;
 	private int BossMove = 0;
@@ -65,24 +65,24 @@ public class Background : Data {
 
 			//Raft Speed
 			if(DataEventSelectValue>10){
-				if(ForTime<=60){
-					ForF=0.01f;
-				}else if(ForTime<=120){
-					ForF=-0.01f;
-				}else if(ForTime>120){
-					ForTime=0;
+				if(RaftTime<=60){
+					RaftSpeed=0.01f;
+				}else if(RaftTime<=120){
+					RaftSpeed=-0.01f;
+				}else if(RaftTime>120){
+					RaftTime=0;
 				}
 				for (int j = 0; j < 6; j++) {
 					if(RockGO[j]!=null){
-						RockGO[j].transform.Translate (ForF, 0, 0);
+						RockGO[j].transform.Translate (RaftSpeed, 0, 0);
 					}
 				}
 				for (int n = 0; n < 3; n++) {
 					if(FishGO[n]!=null){
-						FishGO[n].transform.Translate (ForF, 0, 0);
+						FishGO[n].transform.Translate (RaftSpeed, 0, 0);
 					}
 				}
-				ForTime++;
+				RaftTime++;
 			}
 
 			CreateBoss ();

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class BridScript : Data {
 
-	private float value;
+	private float LastFlyPosition;
 
 	// Use this for initialization
 	void Start () {
@@ -18,9 +18,9 @@ public class BridScript : Data {
 			GameObject.Find("PlaneUpBuffTimeText").GetComponent<TextMesh>().text=BuffTimeValue.ToString();
 			GameObject.Find("PlaneUpSpeedText").GetComponent<TextMesh>().text="Speed :  "+(Speed*100).ToString();
 			GameObject.Find ("bird" + BirdValue).transform.localPosition = new Vector3 (FlyPosition, 32, -1);
-			value=FlyPosition;
+			LastFlyPosition=FlyPosition;
 		}else{
-			GameObject.Find ("bird" + BirdValue).transform.localPosition = new Vector3 (value, 32, -1);
+			GameObject.Find ("bird" + BirdValue).transform.localPosition = new Vector3 (LastFlyPosition, 32, -1);
 		}
 		if (Distance >= DataEventvictory[DataEventSelectValue] && GameObject.Find ("GameOverLayout(Clone)") == null) {
 			if(StoreAdmob==0){

@@ -24,14 +24,14 @@ public class BuyScript : Data {
 				{
 					bool varChk=false;
 					bool registerChk=false;
-					int registerStr=0;
+					int registerNumber=0;
 					string catStr=string.Empty;
 					Vector3 vSize=new Vector3(0f,0f,0f);
 					
 					for (int i=1; i<DataCatValueMax; i++) {
 						if(DataCatVariety[i]==string.Empty && varChk==false)
 						{
-							registerStr=i;
+							registerNumber=i;
 							varChk=true;
 							registerChk=true;
 						}
@@ -39,22 +39,22 @@ public class BuyScript : Data {
 					
 					if(registerChk==true)
 					{
-						DataCatVariety[registerStr]=StoreNumberStr[1];
+						DataCatVariety[registerNumber]=StoreNumberStr[1];
 						catStr = DataCatName[1];
 						vSize=DataCatSize[1];
 						
-						DataCatBelly[registerStr]=100;
-						DataCatHappy[registerStr]=100;
-						DataCatStink[registerStr]=100;
-						DataCatGrow[registerStr]=0;
-						DataCatChild[registerStr]=0;
-						DataCatPhysical[registerStr]=0;
+						DataCatBelly[registerNumber]=100;
+						DataCatHappy[registerNumber]=100;
+						DataCatStink[registerNumber]=100;
+						DataCatGrow[registerNumber]=0;
+						DataCatChild[registerNumber]=0;
+						DataCatPhysical[registerNumber]=0;
 						
-						GameObject myGO = new GameObject(DataCatVariety[registerStr]+registerStr);
+						GameObject myGO = new GameObject(DataCatVariety[registerNumber]+registerNumber);
 						myGO.transform.parent= GameObject.Find("Background").transform;
 						
 						SpriteRenderer renderer = myGO.AddComponent<SpriteRenderer>();
-						renderer.sprite = Sprite.Create(Resources.Load<Texture2D>(DataCatVariety[registerStr]+"Stop1"),
+						renderer.sprite = Sprite.Create(Resources.Load<Texture2D>(DataCatVariety[registerNumber]+"Stop1"),
 						                                new Rect(0f, 0f, 256f, 256f),
 						                                new Vector2(0f, 0f),
 						                                100f);
@@ -66,11 +66,11 @@ public class BuyScript : Data {
 						//位置サイズ調整
 						myGO.transform.localScale=vSize;
 						
-						myGO.AddComponent<CatScript>().CatComponent = (DataCatVariety[registerStr]+registerStr);
+						myGO.AddComponent<CatScript>().CatComponent = (DataCatVariety[registerNumber]+registerNumber);
 						
-						myGO.GetComponent<CatScript>().CatVariety = DataCatVariety[registerStr];
+						myGO.GetComponent<CatScript>().CatVariety = DataCatVariety[registerNumber];
 						myGO.GetComponent<CatScript>().CatName = catStr;
-						myGO.GetComponent<CatScript>().CatNumber = registerStr;
+						myGO.GetComponent<CatScript>().CatNumber = registerNumber;
 						myGO.GetComponent<CatScript>().CatIcon = StoreNumberStr[1];
 						
 						//有効化
@@ -209,14 +209,14 @@ public class BuyScript : Data {
 				{
 					bool varChk=false;
 					bool registerChk=false;
-					int registerStr=0;
+					int registerNumber=0;
 					string catStr=string.Empty;
 					Vector3 vSize=new Vector3(0f,0f,0f);
 					
 					for (int i=1; i<DataCatValueMax; i++) {
 						if(DataCatVariety[i]==string.Empty && varChk==false)
 						{
-							registerStr=i;
+							registerNumber=i;
 							varChk=true;
 							registerChk=true;
 						}
@@ -224,22 +224,22 @@ public class BuyScript : Data {
 					
 					if(registerChk==true)
 					{
-						DataCatVariety[registerStr]=StoreNumberStr[4];
+						DataCatVariety[registerNumber]=StoreNumberStr[4];
 						catStr = DataCatName[4];
 						vSize=DataCatSize[4];
 						
-						DataCatBelly[registerStr]=100;
-						DataCatHappy[registerStr]=100;
-						DataCatStink[registerStr]=100;
-						DataCatGrow[registerStr]=0;
-						DataCatChild[registerStr]=0;
-						DataCatPhysical[registerStr]=0;
+						DataCatBelly[registerNumber]=100;
+						DataCatHappy[registerNumber]=100;
+						DataCatStink[registerNumber]=100;
+						DataCatGrow[registerNumber]=0;
+						DataCatChild[registerNumber]=0;
+						DataCatPhysical[registerNumber]=0;
 						
-						GameObject myGO = new GameObject(DataCatVariety[registerStr]+registerStr);
+						GameObject myGO = new GameObject(DataCatVariety[registerNumber]+registerNumber);
 						myGO.transform.parent= GameObject.Find("Background").transform;
 						
 						SpriteRenderer renderer = myGO.AddComponent<SpriteRenderer>();
-						renderer.sprite = Sprite.Create(Resources.Load<Texture2D>(DataCatVariety[registerStr]+"Stop1"),
+						renderer.sprite = Sprite.Create(Resources.Load<Texture2D>(DataCatVariety[registerNumber]+"Stop1"),
 						                                new Rect(0f, 0f, 256f, 256f),
 						                                new Vector2(0f, 0f),
 						                                100f);
@@ -251,11 +251,11 @@ public class BuyScript : Data {
 						//位置サイズ調整
 						myGO.transform.localScale=vSize;
 						
-						myGO.AddComponent<CatScript>().CatComponent = (DataCatVariety[registerStr]+registerStr);
+						myGO.AddComponent<CatScript>().CatComponent = (DataCatVariety[registerNumber]+registerNumber);
 
-						myGO.GetComponent<CatScript>().CatVariety = DataCatVariety[registerStr];
+						myGO.GetComponent<CatScript>().CatVariety = DataCatVariety[registerNumber];
 						myGO.GetComponent<CatScript>().CatName = catStr;
-						myGO.GetComponent<CatScript>().CatNumber = registerStr;
+						myGO.GetComponent<CatScript>().CatNumber = registerNumber;
 						myGO.GetComponent<CatScript>().CatIcon = StoreNumberStr[4];
 						
 						//有効化
@@ -292,14 +292,14 @@ public class BuyScript : Data {
 				{
 					bool varChk=false;
 					bool registerChk=false;
-					int registerStr=0;
+					int registerNumber=0;
 					string catStr=string.Empty;
 					Vector3 vSize=new Vector3(0f,0f,0f);
 					
 					for (int i=1; i<DataCatValueMax; i++) {
 						if(DataCatVariety[i]==string.Empty && varChk==false)
 						{
-							registerStr=i;
+							registerNumber=i;
 							varChk=true;
 							registerChk=true;
 						}
@@ -307,22 +307,22 @@ public class BuyScript : Data {
 					
 					if(registerChk==true)
 					{
-						DataCatVariety[registerStr]=StoreNumberStr[5];
+						DataCatVariety[registerNumber]=StoreNumberStr[5];
 						catStr = DataCatName[7];
 						vSize=DataCatSize[7];
 						
-						DataCatBelly[registerStr]=100;
-						DataCatHappy[registerStr]=100;
-						DataCatStink[registerStr]=100;
-						DataCatGrow[registerStr]=0;
-						DataCatChild[registerStr]=0;
-						DataCatPhysical[registerStr]=0;
+						DataCatBelly[registerNumber]=100;
+						DataCatHappy[registerNumber]=100;
+						DataCatStink[registerNumber]=100;
+						DataCatGrow[registerNumber]=0;
+						DataCatChild[registerNumber]=0;
+						DataCatPhysical[registerNumber]=0;
 						
-						GameObject myGO = new GameObject(DataCatVariety[registerStr]+registerStr);
+						GameObject myGO = new GameObject(DataCatVariety[registerNumber]+registerNumber);
 						myGO.transform.parent= GameObject.Find("Background").transform;
 						
 						SpriteRenderer renderer = myGO.AddComponent<SpriteRenderer>();
-						renderer.sprite = Sprite.Create(Resources.Load<Texture2D>(DataCatVariety[registerStr]+"Stop1"),
+						renderer.sprite = Sprite.Create(Resources.Load<Texture2D>(DataCatVariety[registerNumber]+"Stop1"),
 						                                new Rect(0f, 0f, 256f, 256f),
 						                                new Vector2(0f, 0f),
 						                                100f);
@@ -334,11 +334,11 @@ public class BuyScript : Data {
 						//位置サイズ調整
 						myGO.transform.localScale=vSize;
 						
-						myGO.AddComponent<CatScript>().CatComponent = (DataCatVariety[registerStr]+registerStr);
+						myGO.AddComponent<CatScript>().CatComponent = (DataCatVariety[registerNumber]+registerNumber);
 						
-						myGO.GetComponent<CatScript>().CatVariety = DataCatVariety[registerStr];
+						myGO.GetComponent<CatScript>().CatVariety = DataCatVariety[registerNumber];
 						myGO.GetComponent<CatScript>().CatName = catStr;
-						myGO.GetComponent<CatScript>().CatNumber = registerStr;
+						myGO.GetComponent<CatScript>().CatNumber = registerNumber;
 						myGO.GetComponent<CatScript>().CatIcon = StoreNumberStr[5];
 						
 						//有効化

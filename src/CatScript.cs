@@ -102,11 +102,11 @@ public class CatScript : Data {
         }
     }
     void StinkTime(){
-        bool Time = false;
+        bool StinkCreated = false;
         DataCatStink[CatNumber]--;
         if (DataCatStink[CatNumber] <= 0 && DataStinkValue < 20) {
             for (int i = 1; i <= 20; i++) {
-                if (DataStinkNumber[i] == string.Empty && Time == false) {
+                if (DataStinkNumber[i] == string.Empty && StinkCreated == false) {
                     DataStinkValue++;//总共猫屎数据增加1
                     DataStinkNumber[i] = "Stink" + i.ToString();
                     GameObject Create = new GameObject("Stink" + i.ToString());
@@ -123,7 +123,7 @@ public class CatScript : Data {
                     if (GameObject.Find("AutomaticSand") != null){//AutomaticSand：执行脚本渐变
                         GameObject.Find("AutomaticSand").GetComponent<AutoSandScript>().enabled = true;
                     }
-                    Time=true;
+                    StinkCreated=true;
                 }
             }
         }
@@ -233,7 +233,7 @@ public class CatScript : Data {
         bool space = false;
         bool childeffective = false;
         bool Change = false;
-        int newlist = 0, childtime = 0, tm = 0, threehmm = 0, sixhmm = 0, ninehmm = 0, twelvehmm = 0;
+        int newlist = 0, childtime = 0, tm = 0, cat3Count = 0, cat6Count = 0, cat9Count = 0, cat12Count = 0;
         string Nchname = string.Empty, BabyCatIcon = string.Empty;
         Vector3 Nch = new Vector3(0.0f, 0.0f, 0.0f);
         for (int i = 1; i < DataGrowNumber.Length; i++)
@@ -264,26 +264,26 @@ public class CatScript : Data {
                     //下面随机设置（1/10~1/5）
                     for (int m = 0; m < DataCatValueMax; m++){
                         if (DataCatVariety[m] == "Cat3"){
-                            threehmm++;
+                            cat3Count++;
                         }
                         if (DataCatVariety[m] == "Cat6"){
-                            sixhmm++;
+                            cat6Count++;
                         }
                         if (DataCatVariety[m] == "Cat9"){
-                            ninehmm++;
+                            cat9Count++;
                         }
                         if (DataCatVariety[m] == "Cat12"){
-                            twelvehmm++;
+                            cat12Count++;
                         }
                     }
                     
-                    if (threehmm >= 3 && sixhmm >= 3 && ninehmm >= 3 && twelvehmm >= 3){
+                    if (cat3Count >= 3 && cat6Count >= 3 && cat9Count >= 3 && cat12Count >= 3){
                         tm = Random.Range(1, 11);
                         if (tm == 1){
                             i = 15;//十分之一
                         }
                     }
-                    else if (threehmm >= 2 && sixhmm >= 2 && ninehmm >= 2){
+                    else if (cat3Count >= 2 && cat6Count >= 2 && cat9Count >= 2){
                         tm = Random.Range(1, 6);
                         if (tm == 1){
                             i = 12;//五分之一
@@ -335,20 +335,20 @@ public class CatScript : Data {
         GameObject.Find("MessageIcon").GetComponent<MessageBtn>().enabled = true;
         CatC[3].GetComponent<MessageMove>().enabled = true;//执行移动操作
     }
-    void Mark(string s1,string s2,float i1,int i2){
-        if(i2<30){
-            if(GameObject.Find(CatComponent+s1)==null){
-                GameObject Muf01=new GameObject(CatComponent+s1);
-                Muf01.transform.parent=GameObject.Find(CatComponent).transform;
-                Muf01.AddComponent<SpriteRenderer>().sprite=Sprite.Create(Resources.Load<Texture2D>(s2),new Rect(0.0f,0.0f,64.0f,64.0f),new Vector2(0.0f,0.0f),130.0f);
-                Muf01.transform.localPosition=new Vector3(i1,2f,-3f);
-                Muf01.transform.localRotation=new Quaternion(0,0,0,0);
-                Muf01.transform.localScale=new Vector3(1.3f,1.2f,0f);
+    void Mark(string kind,string icon,float x,int value){
+        if(value<30){
+            if(GameObject.Find(CatComponent+kind)==null){
+                GameObject MarkGO=new GameObject(CatComponent+kind);
+                MarkGO.transform.parent=GameObject.Find(CatComponent).transform;
+                MarkGO.AddComponent<SpriteRenderer>().sprite=Sprite.Create(Resources.Load<Texture2D>(icon),new Rect(0.0f,0.0f,64.0f,64.0f),new Vector2(0.0f,0.0f),130.0f);
+                MarkGO.transform.localPosition=new Vector3(x,2f,-3f);
+                MarkGO.transform.localRotation=new Quaternion(0,0,0,0);
+                MarkGO.transform.localScale=new Vector3(1.3f,1.2f,0f);
                 XCatPositionZ=-4;//z值加大
             }
         }else{
-            if(GameObject.Find(CatComponent+s1)!=null){
-                Destroy(GameObject.Find(CatComponent+s1));
+            if(GameObject.Find(CatComponent+kind)!=null){
+                Destroy(GameObject.Find(CatComponent+kind));
                 XCatPositionZ=-2;//z值恢复正常
             }
         }

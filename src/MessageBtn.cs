@@ -8,18 +8,18 @@ using UnityEngine;
 public class MessageBtn : MonoBehaviour
 {
 	string[] AllMessage=new string[3]{"小貓餓死:","小貓逃跑:","恭喜生小貓了:"};
-	string[] AllMessageNull=new string[3]{string.Empty,string.Empty,string.Empty};
+	string[] AllMessageText=new string[3]{string.Empty,string.Empty,string.Empty};
 	// Update is called once per frame
 	void Update ()
 	{
 		if(Data.DataBtnSwitch[7]){
 			for(int i=0;i<3;i++){
 				// A zero count gives an empty segment, so only the events that occurred appear.
-				if(Data.DataAllMessage[i]!=0) AllMessageNull[i]=AllMessage[i]+Data.DataAllMessage[i]+"隻    ";
-				else AllMessageNull[i]=string.Empty;
+				if(Data.DataAllMessage[i]!=0) AllMessageText[i]=AllMessage[i]+Data.DataAllMessage[i]+"隻    ";
+				else AllMessageText[i]=string.Empty;
 			}
 			GameObject.Find("MessageIcon").GetComponent<MessageBtn>().enabled=false;
-			GameObject.Find("MessageText").GetComponent<TextMesh>().text=AllMessageNull[0]+AllMessageNull[1]+AllMessageNull[2];
+			GameObject.Find("MessageText").GetComponent<TextMesh>().text=AllMessageText[0]+AllMessageText[1]+AllMessageText[2];
 		}
 	}
 	
